@@ -172,6 +172,18 @@ namespace M6Configurator
         M6Speed485_115200 = 4
     };
 
+    static class M6Tools
+    {
+        // Режим работы M6: индекс cbxM6Config и байт режима на линии
+        public enum M6_ACS_Config
+        {
+            RUID = 0,
+            MPL = 1,
+            CardOrder = 2,
+            MPL_Normal = 3
+        };
+    }
+
     // Защищенный режим работы - M6_CONFIG.SecureActual
     enum enmM6SecureMode : Int32
     {

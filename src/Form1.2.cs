@@ -86,7 +86,7 @@ namespace M6Configurator
                             StrM = ByteArrayToString(Multibyte);
 
                             lblCPUID.ForeColor = Color.Green;
-                            lblCPUID.Text = "CPIUD: " + StrM;
+                            lblCPUID.Text = "CPUID: " + StrM;
 
                             All_Tab_Page_Set();
                         }));
