@@ -819,7 +819,7 @@ namespace M6Configurator
             TxData[counter++] = TempData[0];
 
             // Version goes low byte first, then high byte. For example, 200 gives C8 00.
-            TxData[counter++] = (byte)(numCOVersionValue.Value); 
+            TxData[counter++] = (byte)(int)numCOVersionValue.Value; 
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);
 
             // The object type is the combo index plus one, so the first entry sends 1.
@@ -878,7 +878,7 @@ namespace M6Configurator
             TxData[counter++] = TempData[1];
             TxData[counter++] = TempData[0];
 
-            TxData[counter++] = (byte)(numCOVersionValue.Value);          
+            TxData[counter++] = (byte)(int)numCOVersionValue.Value;          
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);        
 
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);
@@ -913,7 +913,7 @@ namespace M6Configurator
             TxData[counter++] = TempData[1];
             TxData[counter++] = TempData[0];
 
-            TxData[counter++] = (byte)(numCOVersionValue.Value);        
+            TxData[counter++] = (byte)(int)numCOVersionValue.Value;        
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);        
 
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);
@@ -947,7 +947,7 @@ namespace M6Configurator
             TxData[counter++] = TempData[1];
             TxData[counter++] = TempData[0];
 
-            TxData[counter++] = (byte)(numCOVersionValue.Value);    
+            TxData[counter++] = (byte)(int)numCOVersionValue.Value;    
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);       
 
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);

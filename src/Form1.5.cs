@@ -35,7 +35,7 @@ namespace M6Configurator
             buf[i++] = array[0];
             // Version is sent low byte first: 1234 goes out as 210 then 4. The byte casts keep
             // only the low eight bits of each part.
-            buf[i++] = (byte)numCOVersionValue.Value;                          //версия
+            buf[i++] = (byte)(int)numCOVersionValue.Value;                          //версия
             buf[i++] = (byte)(numCOVersionValue.Value/256);
             // UID type is the combo index plus one, so the first entry is sent as 1.
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
@@ -87,7 +87,7 @@ namespace M6Configurator
             buf[i++] = array[2];
             buf[i++] = array[1];
             buf[i++] = array[0];
-            buf[i++] = (byte)numCOVersionValue.Value;                           //версия
+            buf[i++] = (byte)(int)numCOVersionValue.Value;                           //версия
             buf[i++] = (byte)(numCOVersionValue.Value / 256);
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             buf[i++] = (byte)numCOID.Value;                                    //UID
@@ -143,7 +143,7 @@ namespace M6Configurator
             buf[i++] = array[2];
             buf[i++] = array[1];
             buf[i++] = array[0];
-            buf[i++] = (byte)numCOVersionValue.Value;                           //версия
+            buf[i++] = (byte)(int)numCOVersionValue.Value;                           //версия
             buf[i++] = (byte)(numCOVersionValue.Value / 256);
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             buf[i++] = (byte)numCOID.Value;                                    //UID
@@ -177,7 +177,7 @@ namespace M6Configurator
             buf[i++] = array[2];
             buf[i++] = array[1];
             buf[i++] = array[0];
-            buf[i++] = (byte)numCOVersionValue.Value;                           //версия
+            buf[i++] = (byte)(int)numCOVersionValue.Value;                           //версия
             buf[i++] = (byte)(numCOVersionValue.Value / 256);
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             buf[i++] = 0x00;                                                    //UIDРежим предъявления карт - при этой команде подногия 0

@@ -80,8 +80,7 @@ namespace M6Configurator.Tests
         [Fact]
         public void UpdateShowsTheDeviceInfoAndItsPages() => d.Run(() =>
         {
-            d.Select("cbxM6Config", 0);  // RUID
-            d.Connect();
+            d.Connect(0);  // RUID
             Assert.Equal("S/N: " + Device.Serial, d.Text("lblM6DevNumber"));
             Assert.Equal("CPUID: " + Device.CpuId, d.Text("lblCPUID"));
             Assert.Equal("1 2 4 5 6 7 9", Pages());

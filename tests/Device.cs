@@ -21,6 +21,7 @@ namespace M6Configurator.Tests
     public sealed class Device : IDisposable
     {
         public const string Version = "2.7", Serial = "12345", CpuId = "A1B2C3D4";
+        public const string Uid = "04A1B2C3D4E5F6", Atq = "0044", Sak = "08";
         public readonly string Port, EmptyPort;
         public Form1 Form;
         readonly Process[] devices;
@@ -32,9 +33,10 @@ namespace M6Configurator.Tests
             Directory.CreateDirectory(dir);
             Port = Path.Combine(dir, "ttyM6");
             EmptyPort = Path.Combine(dir, "ttyM6empty");
+            string identity = "--version " + Version + " --sn " + Serial + " --cpuid " + CpuId;
             devices = new[] {
-                StartDevice(Port, "--version " + Version + " --sn " + Serial + " --cpuid " + CpuId),
-                StartDevice(EmptyPort, "") };
+                StartDevice(Port, identity + " --uid " + Uid + " --atq " + Atq + " --sak " + Sak),
+                StartDevice(EmptyPort, identity) };
             DataReceivedPump.Start();
             Thread ui = new Thread(Loop) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
@@ -116,10 +118,11 @@ namespace M6Configurator.Tests
             Assert.Equal("ЗАКРЫТЬ", Text("btnCOM"));
         }
 
-        /// <summary>Opens the port and shows the device's pages, as update does.</summary>
-        public void Connect()
+        /// <summary>Opens the port in that mode and shows the device's pages, as update does.</summary>
+        public void Connect(int mode = -1, string port = null)
         {
-            Open(Port);
+            if (mode >= 0) Select("cbxM6Config", mode);
+            Open(port ?? Port);
             Click("btnCOMUpdate");
             WaitFor("ВЕРСИЯ ПРОШИВКИ: " + Version, () => Text("lbM6Info"));
         }

@@ -2,8 +2,11 @@
 // firmware. It reads frames from standard input and writes replies to standard output, so socat
 // can put it behind a pseudo-terminal that the configurator opens as its serial port:
 //   socat PTY,link=/tmp/ttyM6,raw,echo=0 EXEC:"mono M6Device.exe --sn 12345"
-// Options (all optional): --version MAJOR.MINOR, --sn DECIMAL, --cpuid 8 HEX DIGITS.
+// Options (all optional): --version MAJOR.MINOR, --sn DECIMAL, --cpuid 8 HEX DIGITS, and the
+// card in the field: --uid HEX (up to 10 bytes), --atq 4 HEX DIGITS, --sak 2 HEX DIGITS; without
+// --uid no card is in the field.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 
@@ -27,6 +30,27 @@ namespace M6Configurator
         uint cpuid = 0x12345678;
         Stream output;
 
+        // The card in the field: 16-byte blocks, a Key A and a Key B per sector, the EC3 keys.
+        byte[] uid;
+        ushort atq;
+        byte sak;
+        byte[][] blocks = New(40 * 4, 0x00);
+        byte[][][] keys = { New(40, 0xFF), New(40, 0xFF) };
+        byte[][] ec3Keys = New(6, 0xFF);
+        // Card-object records by ID: password (4), version (2), type, UID length, UID (10), status.
+        Dictionary<byte, byte[]> records = new Dictionary<byte, byte[]>();
+
+        static byte[][] New(int count, byte fill)
+        {
+            byte[][] all = new byte[count][];
+            for (int i = 0; i < count; i++)
+            {
+                all[i] = new byte[16];
+                for (int j = 0; j < 16; j++) all[i][j] = fill;
+            }
+            return all;
+        }
+
         byte Address { get { return settings[0]; } }
 
         static void Main(string[] args)
@@ -49,6 +73,13 @@ namespace M6Configurator
                     break;
                 case "--sn": serial = ushort.Parse(value); break;
                 case "--cpuid": cpuid = uint.Parse(value, NumberStyles.HexNumber); break;
+                case "--uid":
+                    uid = new byte[value.Length / 2];
+                    for (int i = 0; i < uid.Length; i++)
+                        uid[i] = byte.Parse(value.Substring(2 * i, 2), NumberStyles.HexNumber);
+                    break;
+                case "--atq": atq = ushort.Parse(value, NumberStyles.HexNumber); break;
+                case "--sak": sak = byte.Parse(value, NumberStyles.HexNumber); break;
                 default: throw new ArgumentException("unknown option " + name);
             }
         }
@@ -101,6 +132,112 @@ namespace M6Configurator
                         Array.Copy(rx, 3 + n - 2, password, 0, 2);
                         ReplyFrom(asked, cmd, 0x01);
                     }
+                    break;
+                case 0x40: // card info
+                    if (uid == null) { Reply(cmd, 0x02); break; }
+                    byte[] info = new byte[16];
+                    info[1] = (byte)atq;
+                    info[2] = (byte)(atq >> 8);
+                    info[3] = sak;
+                    info[5] = (byte)uid.Length;
+                    uid.CopyTo(info, 6);
+                    Reply(cmd, info);
+                    break;
+                case 0x43: // card block read (1), write (2), key change (3)
+                    Card(rx);
+                    break;
+                case 0x44: // SL0 to SL3 (3), EC3 keys (1), status switch (2)
+                    if (uid == null) { Reply(cmd, 0x02); break; }
+                    if (rx[3] == 0x01)
+                        for (int k = 0; k < ec3Keys.Length; k++) Array.Copy(rx, 4 + 16 * k, ec3Keys[k], 0, 16);
+                    Reply(cmd, 0x01);
+                    break;
+                case 0x10: // door: open (1), long open (2)
+                    Reply(cmd, (byte)(rx[3] == 0x01 || rx[3] == 0x02 ? 0x00 : 0x01));
+                    break;
+                case 0x45: // card objects
+                    CardObject(rx);
+                    break;
+            }
+        }
+
+        // Data: sub-command, key type, sector, block, 16-byte key, then the block or the new key.
+        void Card(byte[] rx)
+        {
+            byte[] key = keys[rx[4]][rx[5]];
+            byte[] block = blocks[rx[5] * 4 + rx[6]];
+            if (uid == null) { Reply(0x43, 0x02); return; }
+            for (int i = 0; i < 16; i++)
+                if (rx[7 + i] != key[i]) { Reply(0x43, 0x03); return; }
+            switch (rx[3])
+            {
+                case 0x01:
+                    byte[] data = new byte[17];
+                    data[0] = 0x01;
+                    block.CopyTo(data, 1);
+                    Reply(0x43, data);
+                    break;
+                case 0x02:
+                    Array.Copy(rx, 23, block, 0, 16);
+                    Reply(0x43, 0x01);
+                    break;
+                case 0x03:
+                    Array.Copy(rx, 23, key, 0, 16);
+                    Reply(0x43, 0x01);
+                    break;
+            }
+        }
+
+        static byte[] FromFrame(byte[] rx)
+        {
+            byte[] record = new byte[19];
+            Array.Copy(rx, 4, record, 0, 7);
+            return record;
+        }
+
+        // Data: sub-command, then for most of them 4 password bytes, 2 version bytes, type and ID.
+        void CardObject(byte[] rx)
+        {
+            byte sub = rx[3], id = rx[11];
+            byte[] record;
+            switch (sub)
+            {
+                case 0x01:
+                    byte[] reply = new byte[21];
+                    reply[0] = 0x01;
+                    reply[1] = sub;
+                    if (records.TryGetValue(id, out record)) record.CopyTo(reply, 2);
+                    Reply(0x45, reply);
+                    break;
+                case 0x02:
+                    records[id] = FromFrame(rx);
+                    Reply(0x45, 0x01, sub, rx[4], rx[5], rx[6], rx[7]);
+                    break;
+                case 0x04:
+                    if (uid == null) { Reply(0x45, 0x02, sub); break; }
+                    if (!records.TryGetValue(id, out record)) records[id] = record = FromFrame(rx);
+                    record[7] = (byte)uid.Length;
+                    Array.Clear(record, 8, 10);
+                    uid.CopyTo(record, 8);
+                    record[18] = 1;
+                    Reply(0x45, 0x01, sub);
+                    break;
+                case 0x06:
+                    records.Remove(id);
+                    Reply(0x45, 0x01, sub);
+                    break;
+                case 0x07:
+                    records.Clear();
+                    Reply(0x45, 0x01, sub);
+                    break;
+                case 0x08:
+                case 0x09:
+                case 0x0A:
+                case 0x0B:
+                    Reply(0x45, (byte)(uid == null ? 0x02 : 0x01), sub);
+                    break;
+                case 0x0C:
+                    Reply(0x45, 0x01, sub);
                     break;
             }
         }
