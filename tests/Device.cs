@@ -58,7 +58,6 @@ namespace M6Configurator.Tests
         void Loop()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             while (true)
             {
                 if (jobs.TryTake(out Action job, 10)) job();
