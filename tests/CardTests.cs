@@ -102,9 +102,6 @@ namespace M6Configurator.Tests
         {
             NumericUpDown id = d.Get<NumericUpDown>("numCOID");
             d.Connect(CardOrder);
-            Type("tbxCOPassword", "1A2B3C4D");
-            d.Get<NumericUpDown>("numCOVersionValue").Value = 1234;
-            d.Select("cbxCOTypeSelct", 3);
             id.Value = 7;
             Device.WaitFor("00000000", () => d.Text("tbxCOPassword"));  // no record of ID 7 yet
             Type("tbxCOPassword", "1A2B3C4D");

@@ -105,14 +105,20 @@ namespace M6Configurator.Tests
             }
         });
 
-        [Fact]
-        public void WrittenSettingsReadBack() => d.Run(() =>
+        /// <summary>Writes the Written settings; the device then answers at its new address 5.</summary>
+        void WriteSettings()
         {
             d.Connect();
             SetSettings(Written);
             d.Click("btnM6Write");
             Device.Settle();
-            d.Select("cbxM6Addr", 4);  // the device answers at its new address
+            d.Select("cbxM6Addr", 4);
+        }
+
+        [Fact]
+        public void WrittenSettingsReadBack() => d.Run(() =>
+        {
+            WriteSettings();
             try
             {
                 SetSettings(Factory);
@@ -136,11 +142,7 @@ namespace M6Configurator.Tests
         [Fact]
         public void RestartBringsBackTheFactorySettings() => d.Run(() =>
         {
-            d.Connect();
-            SetSettings(Written);
-            d.Click("btnM6Write");
-            Device.Settle();
-            d.Select("cbxM6Addr", 4);
+            WriteSettings();
             d.Click("btnM6Restart");
             Device.Settle();
             d.Select("cbxM6Addr", 0);  // back at the factory address
