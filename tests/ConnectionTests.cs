@@ -115,6 +115,14 @@ namespace M6Configurator.Tests
             d.Select("cbxM6Addr", 4);
         }
 
+        /// <summary>Restores the factory settings; the device then answers at address 1 again.</summary>
+        void Restart()
+        {
+            d.Click("btnM6Restart");
+            Device.Settle();
+            d.Select("cbxM6Addr", 0);
+        }
+
         [Fact]
         public void WrittenSettingsReadBack() => d.Run(() =>
         {
@@ -133,9 +141,7 @@ namespace M6Configurator.Tests
             }
             finally
             {
-                d.Click("btnM6Restart");
-                Device.Settle();
-                d.Select("cbxM6Addr", 0);
+                Restart();
             }
         });
 
@@ -143,9 +149,7 @@ namespace M6Configurator.Tests
         public void RestartBringsBackTheFactorySettings() => d.Run(() =>
         {
             WriteSettings();
-            d.Click("btnM6Restart");
-            Device.Settle();
-            d.Select("cbxM6Addr", 0);  // back at the factory address
+            Restart();
 
             d.Click("btnM6Read");
             Device.WaitFor(Factory, Settings);
