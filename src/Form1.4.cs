@@ -807,8 +807,13 @@ namespace M6Configurator
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = (byte)0x09;
             TxData[counter++] = (byte)0x08;
-            // tbxCOPassword is not length-checked here. It must convert to at least 4 bytes, or
-            // the indexing below throws.
+            // tbxCOPassword must hold an even count of at least 8 hex digits, which convert to
+            // the 4 bytes used below; otherwise nothing is sent.
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             TempData = StringToByteArray(tbxCOPassword.Text);
           
             // The 4 password bytes go out in reverse, last to first. For example, text 01020304 is
@@ -824,7 +829,7 @@ namespace M6Configurator
 
             // The object type is the combo index plus one, so the first entry sends 1.
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);
-            TxData[counter++] = (byte)(numCOID.Value);
+            TxData[counter++] = (byte)(int)numCOID.Value;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
             serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
@@ -870,6 +875,11 @@ namespace M6Configurator
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = (byte)0x09;
             TxData[counter++] = (byte)0x04;
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             TempData = StringToByteArray(tbxCOPassword.Text);
 
             // Password bytes are reversed here as in the create command.
@@ -882,7 +892,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);        
 
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);
-            TxData[counter++] = (byte)(numCOID.Value); 
+            TxData[counter++] = (byte)(int)numCOID.Value; 
 
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
@@ -906,6 +916,11 @@ namespace M6Configurator
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = (byte)0x09;
             TxData[counter++] = (byte)0x02;
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             TempData = StringToByteArray(tbxCOPassword.Text);
 
             TxData[counter++] = TempData[3];
@@ -917,7 +932,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);        
 
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);
-            TxData[counter++] = (byte)(numCOID.Value);
+            TxData[counter++] = (byte)(int)numCOID.Value;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
             serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
@@ -940,6 +955,11 @@ namespace M6Configurator
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = (byte)0x09;
             TxData[counter++] = (byte)0x06;
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             TempData = StringToByteArray(tbxCOPassword.Text);
 
             TxData[counter++] = TempData[3];
@@ -951,7 +971,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(numCOVersionValue.Value / 256);       
 
             TxData[counter++] = (byte)(1 + cbxCOTypeSelct.SelectedIndex);
-            TxData[counter++] = (byte)(numCOID.Value);
+            TxData[counter++] = (byte)(int)numCOID.Value;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
             serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);

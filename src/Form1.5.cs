@@ -25,10 +25,14 @@ namespace M6Configurator
             buf[i++] = 1;                                  //CMD
 
             //данные
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             array = StringToByteArray(tbxCOPassword.Text);
             // The password bytes go out in reverse order of the converted array, so the last of
-            // its first four bytes is sent first; a text yielding fewer than four bytes throws
-            // here before anything is sent.
+            // its first four bytes is sent first.
             buf[i++] = array[3];
             buf[i++] = array[2];
             buf[i++] = array[1];
@@ -40,7 +44,7 @@ namespace M6Configurator
             // UID type is the combo index plus one, so the first entry is sent as 1.
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             // Only the low byte of the ID value is sent; 300 would go out as 44.
-            buf[i++] = (byte)numCOID.Value;                                    //UID
+            buf[i++] = (byte)(int)numCOID.Value;                                    //UID
 
             // SendPak fills gbTxBuf and counter from the first i bytes, so i must equal the header
             // plus payload actually written.
@@ -82,6 +86,11 @@ namespace M6Configurator
             buf[i++] = 9;                                  //CMD
 
             //данные
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             array = StringToByteArray(tbxCOPassword.Text);
             buf[i++] = array[3];
             buf[i++] = array[2];
@@ -90,7 +99,7 @@ namespace M6Configurator
             buf[i++] = (byte)(int)numCOVersionValue.Value;                           //версия
             buf[i++] = (byte)(numCOVersionValue.Value / 256);
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
-            buf[i++] = (byte)numCOID.Value;                                    //UID
+            buf[i++] = (byte)(int)numCOID.Value;                                    //UID
 
             g.SendPak(buf, i);				//расчет CRC
 
@@ -138,6 +147,11 @@ namespace M6Configurator
             buf[i++] = 12;                                  //CMD
 
             //данные
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             array = StringToByteArray(tbxCOPassword.Text);
             buf[i++] = array[3];
             buf[i++] = array[2];
@@ -146,7 +160,7 @@ namespace M6Configurator
             buf[i++] = (byte)(int)numCOVersionValue.Value;                           //версия
             buf[i++] = (byte)(numCOVersionValue.Value / 256);
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
-            buf[i++] = (byte)numCOID.Value;                                    //UID
+            buf[i++] = (byte)(int)numCOID.Value;                                    //UID
 
             g.SendPak(buf, i);				//расчет CRC
 
@@ -172,6 +186,11 @@ namespace M6Configurator
             buf[i++] = 1;                                  //CMD
 
             //данные
+            if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
+            {
+                MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             array = StringToByteArray(tbxCOPassword.Text);
             buf[i++] = array[3];
             buf[i++] = array[2];

@@ -193,9 +193,9 @@ namespace M6Configurator
                             // one is rejected.
                             case GB_FEND: return false;
                             case GB_FESC:
-                                // This reads rxBuf[u + 1] without checking len, so an escape byte
-                                // as the last valid byte reads beyond len and, at the array end,
-                                // throws.
+                                // An escape byte as the last valid byte is a truncated frame;
+                                // nothing beyond len is read.
+                                if (u + 1 >= len) return false;
                                 switch (rxBuf[u + 1])
                                 {
                                     case GB_TFEND: b = GB_FEND; u++; break;

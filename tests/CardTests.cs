@@ -107,6 +107,7 @@ namespace M6Configurator.Tests
             Type("tbxCOPassword", "1A2B3C4D");
             d.Get<NumericUpDown>("numCOVersionValue").Value = 1234;
             d.Select("cbxCOTypeSelct", 3);
+            ClickFor("btnCOCmdCreateRecord", "lblCOResult", Done);
             ClickFor("btnCOCmdAddCobjToController", "lblCOResult", Done);
 
             id.Value = 6;
@@ -137,6 +138,12 @@ namespace M6Configurator.Tests
             d.Get<CheckBox>("cbxCOExpert").Checked = true;
             ClickFor("btnCOCmdDelALL", "lblCOResult", Done);
             Assert.False(d.Get<Button>("btnCOCmdDelALL").Enabled);
+
+            Type("tbxCOPassword", "1A2B3C");  // fewer than four bytes, or an odd digit count: nothing is sent
+            Assert.Equal("Кривые данные!", d.Dialog(() => d.Click("btnCOCmdAddCobjToController")));
+            Type("tbxCOPassword", "1A2B3C4D5");
+            Assert.Equal("Кривые данные!", d.Dialog(() => id.Value = 8));
+            Type("tbxCOPassword", "00000000");
         });
     }
 }

@@ -64,6 +64,9 @@ namespace M6Configurator.Tests
             changed[4] ^= 0x01;
             Assert.False(Receive(changed, sent.counter, out _));
             Assert.False(Receive(sent.gbTxBuf, sent.counter - 1, out _));
+
+            byte[] escaped = Send(1, 0x09, 2, 0xC0, 0xDB).gbTxBuf.Take(5).ToArray();  // ends on an escape byte
+            Assert.False(Receive(escaped, escaped.Length, out _));
         }
     }
 }
