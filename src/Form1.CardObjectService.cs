@@ -14,7 +14,7 @@ namespace M6Configurator
             int i = 0;
             byte[] buf = new byte[64];
             byte[] array = new byte[256];
-            SlipFrameCodec g = new SlipFrameCodec();
+            SlipFrameCodec gbTxPacket = new SlipFrameCodec();
             // Frame header is address, source byte 69, payload length, command; the address is the
             // combo index plus one, so the first entry maps to reader address 1.
             buf[i++] = (byte)(cbxM6Addr.SelectedIndex + 1);//addr
@@ -48,17 +48,17 @@ namespace M6Configurator
 
             // SendPak fills gbTxBuf and counter from the first i bytes, so i must equal the header
             // plus payload actually written.
-            g.SendPak(buf, i);				//расчет CRC
+            gbTxPacket.SendPak(buf, i);				//расчет CRC
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(g.gbTxBuf, 0, (int)g.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
         }
 
-        private void cbxCOExpert_CheckedChanged(object sender, EventArgs e)
+        private void chbxCOExpert_CheckedChanged(object sender, EventArgs e)
         {
             // Both delete buttons are enabled only while expert mode is checked.
-            if(cbxCOExpert.Checked)
+            if(chbxCOExpert.Checked)
             {
                 btnCOCmdDelOne.Enabled = true;
                 btnCOCmdDelALL.Enabled = true;
@@ -78,7 +78,7 @@ namespace M6Configurator
             int i = 0;
             byte[] buf = new byte[64];
             byte[] array = new byte[256];
-            SlipFrameCodec g = new SlipFrameCodec();
+            SlipFrameCodec gbTxPacket = new SlipFrameCodec();
             buf[i++] = (byte)(cbxM6Addr.SelectedIndex + 1);//addr
             buf[i++] = 69;                                 //pc
             buf[i++] = 9;                                  //длина
@@ -101,11 +101,11 @@ namespace M6Configurator
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             buf[i++] = (byte)(int)numCOID.Value;                                    //UID
 
-            g.SendPak(buf, i);				//расчет CRC
+            gbTxPacket.SendPak(buf, i);				//расчет CRC
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(g.gbTxBuf, 0, (int)g.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
         }
 
         private void btnCOCmdSL0SL3_Click(object sender, EventArgs e)
@@ -116,7 +116,7 @@ namespace M6Configurator
             int i = 0;
             byte[] buf = new byte[64];
             byte[] array = new byte[256];
-            SlipFrameCodec g = new SlipFrameCodec();
+            SlipFrameCodec gbTxPacket = new SlipFrameCodec();
             buf[i++] = (byte)(cbxM6Addr.SelectedIndex + 1);//addr
             buf[i++] = 69;                                 //pc
             // Length 1 covers only the command byte; this command carries no data, so the password
@@ -124,11 +124,11 @@ namespace M6Configurator
             buf[i++] = 1;                                  //длина
             buf[i++] = 11;                                  //CMD
 
-            g.SendPak(buf, i);				//расчет CRC
+            gbTxPacket.SendPak(buf, i);				//расчет CRC
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(g.gbTxBuf, 0, (int)g.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
         }
 
         private void btnCOCmdSyncUP_Click(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace M6Configurator
             int i = 0;
             byte[] buf = new byte[64];
             byte[] array = new byte[256];
-            SlipFrameCodec g = new SlipFrameCodec();
+            SlipFrameCodec gbTxPacket = new SlipFrameCodec();
             buf[i++] = (byte)(cbxM6Addr.SelectedIndex + 1);//addr
             buf[i++] = 69;                                 //pc
             buf[i++] = 9;                                  //длина
@@ -162,11 +162,11 @@ namespace M6Configurator
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             buf[i++] = (byte)(int)numCOID.Value;                                    //UID
 
-            g.SendPak(buf, i);				//расчет CRC
+            gbTxPacket.SendPak(buf, i);				//расчет CRC
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(g.gbTxBuf, 0, (int)g.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
         }
 
         private void btnCOCmdClearMode_Click(object sender, EventArgs e)
@@ -177,7 +177,7 @@ namespace M6Configurator
             int i = 0;
             byte[] buf = new byte[64];
             byte[] array = new byte[256];
-            SlipFrameCodec g = new SlipFrameCodec();
+            SlipFrameCodec gbTxPacket = new SlipFrameCodec();
             buf[i++] = (byte)(cbxM6Addr.SelectedIndex + 1);//addr
             buf[i++] = 69;                                 //pc
             buf[i++] = 9;                                  //длина
@@ -201,11 +201,11 @@ namespace M6Configurator
             buf[i++] = (byte)(cbxCOTypeSelct.SelectedIndex + 1);               //тип UID
             buf[i++] = 0x00;                                                    //UIDРежим предъявления карт - при этой команде подногия 0
 
-            g.SendPak(buf, i);				//расчет CRC
+            gbTxPacket.SendPak(buf, i);				//расчет CRC
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(g.gbTxBuf, 0, (int)g.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
         }
 
         protected override void Dispose(bool disposing)

@@ -105,15 +105,15 @@ namespace M6Configurator
             this.lblEC1Result = new Label();
             this.tabPage6 = new TabPage();
             this.groupBox6 = new GroupBox();
-            this.label23 = new Label();
+            this.lblEC2KeyType = new Label();
             this.cbxEC2KeyType = new ComboBox();
-            this.label22 = new Label();
+            this.lblEC2SectorNum = new Label();
             this.cbxEC2SectorNum = new ComboBox();
             this.lblEC2BlockNum = new Label();
             this.cbxEC2BlockNum = new ComboBox();
-            this.label21 = new Label();
+            this.lblEC2OldKeyValue = new Label();
             this.tbxEC2OldKeyValue = new TextBox();
-            this.label19 = new Label();
+            this.lblEC2NewKeyValue = new Label();
             this.tbxEC2NewKeyValue = new TextBox();
             this.btnEC2CMDWrite = new Button();
             this.lblEC2Result = new Label();
@@ -152,7 +152,7 @@ namespace M6Configurator
             this.btnCOCmdWriteOnCard = new Button();
             this.btnCOCmdAddCobjToController = new Button();
             this.groupBox11 = new GroupBox();
-            this.cbxCOExpert = new CheckBox();
+            this.chbxCOExpert = new CheckBox();
             this.btnCOCmdDelOne = new Button();
             this.btnCOCmdDelALL = new Button();
             this.btnCOCmdClearCardObj = new Button();
@@ -317,7 +317,7 @@ namespace M6Configurator
             this.lblCPUID.Location = new Point(300, 134);
             this.lblCPUID.Name = "lblCPUID";
             this.lblCPUID.Text = "CPUID:";
-            this.lblCPUID.Click += new System.EventHandler(this.label1_Click);
+            this.lblCPUID.Click += new System.EventHandler(this.lblCPUID_Click);
             // groupBox2
             this.groupBox2.Controls.Add(this.lblM6NewAddr);
             this.groupBox2.Controls.Add(this.cbxM6NewAddr);
@@ -690,7 +690,7 @@ namespace M6Configurator
             this.tbxMPLKey.Location = new Point(160, 130);
             this.tbxMPLKey.Name = "tbxMPLKey";
             this.tbxMPLKey.Size = new Size(300, 20);
-            this.tbxMPLKey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxKemMpl_KeyPress);
+            this.tbxMPLKey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxMPLKey_KeyPress);
             // lblSL3_1
             this.lblSL3_1.AutoSize = true;
             this.lblSL3_1.Location = new Point(16, 178);
@@ -822,15 +822,15 @@ namespace M6Configurator
             this.tabPage6.Size = new Size(616, 438);
             this.tabPage6.Text = "EC2";
             // groupBox6
-            this.groupBox6.Controls.Add(this.label23);
+            this.groupBox6.Controls.Add(this.lblEC2KeyType);
             this.groupBox6.Controls.Add(this.cbxEC2KeyType);
-            this.groupBox6.Controls.Add(this.label22);
+            this.groupBox6.Controls.Add(this.lblEC2SectorNum);
             this.groupBox6.Controls.Add(this.cbxEC2SectorNum);
             this.groupBox6.Controls.Add(this.lblEC2BlockNum);
             this.groupBox6.Controls.Add(this.cbxEC2BlockNum);
-            this.groupBox6.Controls.Add(this.label21);
+            this.groupBox6.Controls.Add(this.lblEC2OldKeyValue);
             this.groupBox6.Controls.Add(this.tbxEC2OldKeyValue);
-            this.groupBox6.Controls.Add(this.label19);
+            this.groupBox6.Controls.Add(this.lblEC2NewKeyValue);
             this.groupBox6.Controls.Add(this.tbxEC2NewKeyValue);
             this.groupBox6.Controls.Add(this.btnEC2CMDWrite);
             this.groupBox6.Controls.Add(this.lblEC2Result);
@@ -838,11 +838,11 @@ namespace M6Configurator
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new Size(596, 260);
             this.groupBox6.Text = "Смена ключа сектора";
-            // label23
-            this.label23.AutoSize = true;
-            this.label23.Location = new Point(16, 32);
-            this.label23.Name = "label23";
-            this.label23.Text = "Тип ключа:";
+            // lblEC2KeyType
+            this.lblEC2KeyType.AutoSize = true;
+            this.lblEC2KeyType.Location = new Point(16, 32);
+            this.lblEC2KeyType.Name = "lblEC2KeyType";
+            this.lblEC2KeyType.Text = "Тип ключа:";
             // cbxEC2KeyType
             this.cbxEC2KeyType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbxEC2KeyType.Items.AddRange(new object[] {
@@ -850,11 +850,11 @@ namespace M6Configurator
             this.cbxEC2KeyType.Location = new Point(160, 28);
             this.cbxEC2KeyType.Name = "cbxEC2KeyType";
             this.cbxEC2KeyType.Size = new Size(100, 21);
-            // label22
-            this.label22.AutoSize = true;
-            this.label22.Location = new Point(16, 66);
-            this.label22.Name = "label22";
-            this.label22.Text = "Номер сектора:";
+            // lblEC2SectorNum
+            this.lblEC2SectorNum.AutoSize = true;
+            this.lblEC2SectorNum.Location = new Point(16, 66);
+            this.lblEC2SectorNum.Name = "lblEC2SectorNum";
+            this.lblEC2SectorNum.Text = "Номер сектора:";
             // cbxEC2SectorNum
             this.cbxEC2SectorNum.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbxEC2SectorNum.Items.AddRange(new object[] {
@@ -877,21 +877,21 @@ namespace M6Configurator
             this.cbxEC2BlockNum.Location = new Point(160, 96);
             this.cbxEC2BlockNum.Name = "cbxEC2BlockNum";
             this.cbxEC2BlockNum.Size = new Size(100, 21);
-            // label21
-            this.label21.AutoSize = true;
-            this.label21.Location = new Point(16, 134);
-            this.label21.Name = "label21";
-            this.label21.Text = "Старый ключ:";
+            // lblEC2OldKeyValue
+            this.lblEC2OldKeyValue.AutoSize = true;
+            this.lblEC2OldKeyValue.Location = new Point(16, 134);
+            this.lblEC2OldKeyValue.Name = "lblEC2OldKeyValue";
+            this.lblEC2OldKeyValue.Text = "Старый ключ:";
             // tbxEC2OldKeyValue
             this.tbxEC2OldKeyValue.Location = new Point(160, 130);
             this.tbxEC2OldKeyValue.Name = "tbxEC2OldKeyValue";
             this.tbxEC2OldKeyValue.Size = new Size(300, 20);
             this.tbxEC2OldKeyValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxEC2OldKeyValue_KeyPress);
-            // label19
-            this.label19.AutoSize = true;
-            this.label19.Location = new Point(16, 168);
-            this.label19.Name = "label19";
-            this.label19.Text = "Новый ключ:";
+            // lblEC2NewKeyValue
+            this.lblEC2NewKeyValue.AutoSize = true;
+            this.lblEC2NewKeyValue.Location = new Point(16, 168);
+            this.lblEC2NewKeyValue.Name = "lblEC2NewKeyValue";
+            this.lblEC2NewKeyValue.Text = "Новый ключ:";
             // tbxEC2NewKeyValue
             this.tbxEC2NewKeyValue.Location = new Point(160, 164);
             this.tbxEC2NewKeyValue.Name = "tbxEC2NewKeyValue";
@@ -1126,7 +1126,7 @@ namespace M6Configurator
             this.btnCOCmdAddCobjToController.Text = "ДОБАВИТЬ В КОНТРОЛЛЕР";
             this.btnCOCmdAddCobjToController.Click += new System.EventHandler(this.btnCOCmdAddCobjToController_Click);
             // groupBox11
-            this.groupBox11.Controls.Add(this.cbxCOExpert);
+            this.groupBox11.Controls.Add(this.chbxCOExpert);
             this.groupBox11.Controls.Add(this.btnCOCmdDelOne);
             this.groupBox11.Controls.Add(this.btnCOCmdDelALL);
             this.groupBox11.Controls.Add(this.btnCOCmdClearCardObj);
@@ -1136,12 +1136,12 @@ namespace M6Configurator
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Size = new Size(596, 150);
             this.groupBox11.Text = "Удаление и очистка";
-            // cbxCOExpert
-            this.cbxCOExpert.Location = new Point(16, 28);
-            this.cbxCOExpert.Name = "cbxCOExpert";
-            this.cbxCOExpert.Size = new Size(180, 24);
-            this.cbxCOExpert.Text = "Режим эксперта";
-            this.cbxCOExpert.CheckedChanged += new System.EventHandler(this.cbxCOExpert_CheckedChanged);
+            // chbxCOExpert
+            this.chbxCOExpert.Location = new Point(16, 28);
+            this.chbxCOExpert.Name = "chbxCOExpert";
+            this.chbxCOExpert.Size = new Size(180, 24);
+            this.chbxCOExpert.Text = "Режим эксперта";
+            this.chbxCOExpert.CheckedChanged += new System.EventHandler(this.chbxCOExpert_CheckedChanged);
             // btnCOCmdDelOne
             this.btnCOCmdDelOne.Location = new Point(206, 26);
             this.btnCOCmdDelOne.Name = "btnCOCmdDelOne";

@@ -978,7 +978,7 @@ namespace M6Configurator
 
             // After a delete the expert box is cleared and both delete buttons are disabled, so
             // each further delete needs a fresh opt-in.
-            cbxCOExpert.Checked = false;
+            chbxCOExpert.Checked = false;
             btnCOCmdDelOne.Enabled = false;
             btnCOCmdDelALL.Enabled = false;
 
@@ -1008,7 +1008,7 @@ namespace M6Configurator
 
 
             // After this delete the same lock-out applies as after the single delete.
-            cbxCOExpert.Checked = false;
+            chbxCOExpert.Checked = false;
             btnCOCmdDelOne.Enabled = false;
             btnCOCmdDelALL.Enabled = false;
         }

@@ -131,7 +131,7 @@ namespace M6Configurator
                     // These two delete buttons stay disabled even when the port opens.
                     btnCOCmdDelOne.Enabled = false;
                     btnCOCmdDelALL.Enabled = false;
-                    cbxCOExpert.Enabled = true; ;
+                    chbxCOExpert.Enabled = true; ;
                     btnCOCmdClearCardPass.Enabled = true;
                     btnCOCmdSL0SL3.Enabled = true;
                     btnCOCmdSyncUP.Enabled = true;
@@ -204,7 +204,7 @@ namespace M6Configurator
                     btnCOCmdAddCobjToController.Enabled = false;
                     btnCOCmdDelOne.Enabled = false;
                     btnCOCmdDelALL.Enabled = false;
-                    cbxCOExpert.Enabled = false;
+                    chbxCOExpert.Enabled = false;
                     btnCOCmdClearCardPass.Enabled = false;
                     btnCOCmdSL0SL3.Enabled = false;
                     btnCOCmdSyncUP.Enabled = false;
@@ -354,7 +354,7 @@ namespace M6Configurator
             cbxCOTypeSelct.SelectedIndex = 0;
             tbxCOPassword.Text = "00000000";
             tbxCOUID.Text = "00000000000000";
-            cbxCOExpert.Checked = false;
+            chbxCOExpert.Checked = false;
             lblCOUIDLen.Text = "";
         }
         #endregion
@@ -386,7 +386,7 @@ namespace M6Configurator
             }
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lblCPUID_Click(object sender, EventArgs e)
         {
             Label lb = sender as Label;
             if (lb != null)
@@ -588,7 +588,7 @@ namespace M6Configurator
         /// Hex-only key filter: digits, A to F, and Backspace. The key is made uppercase first, so
         /// the lowercase checks never match.
         /// </summary>
-        private void tbxKemMpl_KeyPress(object sender, KeyPressEventArgs e)
+        private void tbxMPLKey_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.KeyChar = Char.ToUpper(e.KeyChar);
 

@@ -158,7 +158,7 @@ namespace M6Configurator
             btnCOCmdAddCobjToController.Enabled = false;
             btnCOCmdDelOne.Enabled = false;
             btnCOCmdDelALL.Enabled = false;
-            cbxCOExpert.Enabled = false;
+            chbxCOExpert.Enabled = false;
 
             // Clear Password
             btnCOCmdClearCardPass.Enabled = false;
@@ -287,7 +287,7 @@ namespace M6Configurator
         private Label lblCOResult;
         private Label lblCOVersion;
         private Label lblCOType;
-        private CheckBox cbxCOExpert;
+        private CheckBox chbxCOExpert;
         private Button btnCOCmdDelALL;
         private Button btnCOCmdDelOne;
         private Button btnCOCmdAddCobjToController;
@@ -327,14 +327,14 @@ namespace M6Configurator
         private GroupBox groupBox6;
         private Label lblEC2Result;
         private Button btnEC2CMDWrite;
-        private Label label19;
+        private Label lblEC2NewKeyValue;
         private TextBox tbxEC2NewKeyValue;
-        private Label label21;
+        private Label lblEC2OldKeyValue;
         private TextBox tbxEC2OldKeyValue;
         private ComboBox cbxEC2SectorNum;
-        private Label label22;
+        private Label lblEC2SectorNum;
         private ComboBox cbxEC2KeyType;
-        private Label label23;
+        private Label lblEC2KeyType;
         private TabPage tabPage5;
         private GroupBox groupBox5;
         private Label lblEC1Result;

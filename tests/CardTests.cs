@@ -126,16 +126,16 @@ namespace M6Configurator.Tests
             Assert.Equal("Активна", d.Text("lblCOStatus"));
 
             Assert.False(d.Get<Button>("btnCOCmdDelOne").Enabled);
-            d.Get<CheckBox>("cbxCOExpert").Checked = true;
+            d.Get<CheckBox>("chbxCOExpert").Checked = true;
             Assert.True(d.Get<Button>("btnCOCmdDelALL").Enabled);
             d.Click("btnCOCmdDelOne");
-            Assert.False(d.Get<CheckBox>("cbxCOExpert").Checked);
+            Assert.False(d.Get<CheckBox>("chbxCOExpert").Checked);
             Assert.False(d.Get<Button>("btnCOCmdDelOne").Enabled);
             Device.WaitFor("Отсутсвует", () => d.Text("lblCOStatus"));
             Assert.Equal("00000000", d.Text("tbxCOPassword"));
             Assert.Equal("00000000000000000000", d.Text("tbxCOUID"));
 
-            d.Get<CheckBox>("cbxCOExpert").Checked = true;
+            d.Get<CheckBox>("chbxCOExpert").Checked = true;
             ClickFor("btnCOCmdDelALL", "lblCOResult", Done);
             Assert.False(d.Get<Button>("btnCOCmdDelALL").Enabled);
 
