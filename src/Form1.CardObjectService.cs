@@ -52,7 +52,7 @@ namespace M6Configurator
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         private void chbxCOExpert_CheckedChanged(object sender, EventArgs e)
@@ -105,7 +105,7 @@ namespace M6Configurator
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         private void btnCOCmdSL0SL3_Click(object sender, EventArgs e)
@@ -128,7 +128,7 @@ namespace M6Configurator
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         private void btnCOCmdSyncUP_Click(object sender, EventArgs e)
@@ -166,7 +166,7 @@ namespace M6Configurator
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         private void btnCOCmdClearMode_Click(object sender, EventArgs e)
@@ -205,7 +205,7 @@ namespace M6Configurator
 
             //очистка буferов и отправление
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         protected override void Dispose(bool disposing)

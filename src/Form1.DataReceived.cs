@@ -143,9 +143,9 @@ namespace M6Configurator
                             // unknown code from the unit shows as the last choice instead of
                             // raising an out-of-range error.
                             cbxACtrlLockType.SelectedIndex = (((tmpByte = gbExe.gbRxBuf[IndexInBlocksASCII++]) <= 3) ? tmpByte : 3);
-                            nUpDownACtrlLockTime.Value = (Decimal)gbExe.gbRxBuf[IndexInBlocksASCII++];
+                            nUpDownACtrlLockTime.Value = gbExe.gbRxBuf[IndexInBlocksASCII++];
                             cbxACtrlDoorType.SelectedIndex = (((tmpByte = gbExe.gbRxBuf[IndexInBlocksASCII++]) <= 2) ? tmpByte : 2);
-                            nUpDownACtrlDoorTime.Value = (Decimal)gbExe.gbRxBuf[IndexInBlocksASCII++];
+                            nUpDownACtrlDoorTime.Value = gbExe.gbRxBuf[IndexInBlocksASCII++];
                             cbxACtrlButtonType.SelectedIndex = (((tmpByte = gbExe.gbRxBuf[IndexInBlocksASCII++]) <= 2) ? tmpByte : 2);
                             cbxACtrlLedType.SelectedIndex = ((tmpByte = gbExe.gbRxBuf[IndexInBlocksASCII++]) <= 2) ? tmpByte : 2;
                             cbxACtrlSoundMode.SelectedIndex = ((tmpByte = gbExe.gbRxBuf[IndexInBlocksASCII++]) <= 1) ? tmpByte : 1;
@@ -411,7 +411,7 @@ namespace M6Configurator
                                             int val1 = gbExe.gbRxBuf[IndexInBlocksASCII++], val2 = gbExe.gbRxBuf[IndexInBlocksASCII++];
                                             // The version is two bytes, low byte first. For
                                             // example, bytes 0x34 0x12 give 0x1234, which is 4660.
-                                            numCOVersionValue.Value = (decimal)(val2 * 256 + val1);
+                                            numCOVersionValue.Value = val2 * 256 + val1;
 
                                             IndexInBlocksASCII = 11;
 
@@ -507,7 +507,7 @@ namespace M6Configurator
                                             IndexInBlocksASCII = 9;
                                             int val4 = gbExe.gbRxBuf[IndexInBlocksASCII++], val5 = gbExe.gbRxBuf[IndexInBlocksASCII++];
 
-                                            numCOVersionValue.Value = (decimal)(val5 * 256 + val4);
+                                            numCOVersionValue.Value = val5 * 256 + val4;
 
                                             IndexInBlocksASCII = 11;
 

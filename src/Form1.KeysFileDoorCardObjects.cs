@@ -22,7 +22,7 @@ namespace M6Configurator
             char KeyChar = e.KeyChar;
             if ((!char.IsDigit(KeyChar)))
             {
-                if ((e.KeyChar != 8 && e.KeyChar != ((char)'A') && e.KeyChar != ((char)'a') & e.KeyChar != ((char)'B') & e.KeyChar != ((char)'b') & e.KeyChar != ((char)'C') & e.KeyChar != ((char)'c') & e.KeyChar != ((char)'D') & e.KeyChar != ((char)'d') & e.KeyChar != ((char)'E') & e.KeyChar != ((char)'e') & e.KeyChar != ((char)'F') & e.KeyChar != ((char)'f')))
+                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     // Setting Handled drops the keystroke, so the character never reaches the text
                     // box.
@@ -40,7 +40,7 @@ namespace M6Configurator
             char KeyChar = e.KeyChar;
             if ((!char.IsDigit(KeyChar)))
             {
-                if ((e.KeyChar != 8 && e.KeyChar != ((char)'A') && e.KeyChar != ((char)'a') & e.KeyChar != ((char)'B') & e.KeyChar != ((char)'b') & e.KeyChar != ((char)'C') & e.KeyChar != ((char)'c') & e.KeyChar != ((char)'D') & e.KeyChar != ((char)'d') & e.KeyChar != ((char)'E') & e.KeyChar != ((char)'e') & e.KeyChar != ((char)'F') & e.KeyChar != ((char)'f')))
+                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -56,7 +56,7 @@ namespace M6Configurator
             char KeyChar = e.KeyChar;
             if ((!char.IsDigit(KeyChar)))
             {
-                if ((e.KeyChar != 8 && e.KeyChar != ((char)'A') && e.KeyChar != ((char)'a') & e.KeyChar != ((char)'B') & e.KeyChar != ((char)'b') & e.KeyChar != ((char)'C') & e.KeyChar != ((char)'c') & e.KeyChar != ((char)'D') & e.KeyChar != ((char)'d') & e.KeyChar != ((char)'E') & e.KeyChar != ((char)'e') & e.KeyChar != ((char)'F') & e.KeyChar != ((char)'f')))
+                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -72,7 +72,7 @@ namespace M6Configurator
             char KeyChar = e.KeyChar;
             if ((!char.IsDigit(KeyChar)))
             {
-                if ((e.KeyChar != 8 && e.KeyChar != ((char)'A') && e.KeyChar != ((char)'a') & e.KeyChar != ((char)'B') & e.KeyChar != ((char)'b') & e.KeyChar != ((char)'C') & e.KeyChar != ((char)'c') & e.KeyChar != ((char)'D') & e.KeyChar != ((char)'d') & e.KeyChar != ((char)'E') & e.KeyChar != ((char)'e') & e.KeyChar != ((char)'F') & e.KeyChar != ((char)'f')))
+                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -88,7 +88,7 @@ namespace M6Configurator
             char KeyChar = e.KeyChar;
             if ((!char.IsDigit(KeyChar)))
             {
-                if ((e.KeyChar != 8 && e.KeyChar != ((char)'A') && e.KeyChar != ((char)'a') & e.KeyChar != ((char)'B') & e.KeyChar != ((char)'b') & e.KeyChar != ((char)'C') & e.KeyChar != ((char)'c') & e.KeyChar != ((char)'D') & e.KeyChar != ((char)'d') & e.KeyChar != ((char)'E') & e.KeyChar != ((char)'e') & e.KeyChar != ((char)'F') & e.KeyChar != ((char)'f')))
+                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -125,7 +125,7 @@ namespace M6Configurator
             TxData[counter++] = ((byte)'a');
             // The byte after 0x61 ('a') is a key code. 0x61 = 97 equals the count of bytes that
             // follow it here: this 1 plus 6 × 16 key bytes.
-            TxData[counter++] = (byte)(1);
+            TxData[counter++] = 1;
 
             // 1 - ключ А
             tbxEC3KeyA.Text = tbxEC3KeyA.Text.ToUpper();
@@ -327,7 +327,7 @@ namespace M6Configurator
                                     // Stale input is dropped before writing, so the reply to this
                                     // command is not mixed with earlier bytes.
                                     serialPort1.DiscardInBuffer();
-                                    serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+                                    serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
 
 
                                 }
@@ -364,9 +364,9 @@ namespace M6Configurator
             TxData[counter++] = ((byte)'D');
 
             //Третий байт кода команды 0x11
-            TxData[counter++] = (byte)0x11;
+            TxData[counter++] = 0x11;
             // Code 2 selects which key's status is changed; the new status key follows.
-            TxData[counter++] = (byte)2; // 3 - Код ключа, для которого будет изменен статус
+            TxData[counter++] = 2; // 3 - Код ключа, для которого будет изменен статус
 
             //4-19 Ключ обновления статуса
             tbxEC3Lwl3SwitchKey.Text = tbxEC3Lwl3SwitchKey.Text.ToUpper();
@@ -404,7 +404,7 @@ namespace M6Configurator
 
                 generalBody.SendPak(TxData, counter);
                 serialPort1.DiscardInBuffer();
-                serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+                serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
 
             }
         }
@@ -757,12 +757,12 @@ namespace M6Configurator
             lblACtrlCMDResult.Text = "Результат";
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
-            TxData[counter++] = ((byte)0x10);
-            TxData[counter++] = (byte)0x01;
-            TxData[counter++] = (byte)0x01;
+            TxData[counter++] = 0x10;
+            TxData[counter++] = 0x01;
+            TxData[counter++] = 0x01;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
         }
 
         /// <summary>
@@ -780,12 +780,12 @@ namespace M6Configurator
             lblACtrlCMDResult.Text = "Результат";
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
-            TxData[counter++] = ((byte)0x10);
-            TxData[counter++] = (byte)0x01;
-            TxData[counter++] = (byte)0x02;
+            TxData[counter++] = 0x10;
+            TxData[counter++] = 0x01;
+            TxData[counter++] = 0x02;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
         }
 
         /// <summary>
@@ -805,8 +805,8 @@ namespace M6Configurator
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
-            TxData[counter++] = (byte)0x09;
-            TxData[counter++] = (byte)0x08;
+            TxData[counter++] = 0x09;
+            TxData[counter++] = 0x08;
             // tbxCOPassword must hold an even count of at least 8 hex digits, which convert to
             // the 4 bytes used below; otherwise nothing is sent.
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
@@ -832,7 +832,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(int)numCOID.Value;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
         }
 
         /// <summary>
@@ -850,12 +850,12 @@ namespace M6Configurator
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');     //0x45
-            TxData[counter++] = (byte)0x01;
-            TxData[counter++] = (byte)0x0A;
+            TxData[counter++] = 0x01;
+            TxData[counter++] = 0x0A;
 
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
         }
 
         /// <summary>
@@ -873,8 +873,8 @@ namespace M6Configurator
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
-            TxData[counter++] = (byte)0x09;
-            TxData[counter++] = (byte)0x04;
+            TxData[counter++] = 0x09;
+            TxData[counter++] = 0x04;
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -896,7 +896,7 @@ namespace M6Configurator
 
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
         }
 
         /// <summary>
@@ -914,8 +914,8 @@ namespace M6Configurator
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
-            TxData[counter++] = (byte)0x09;
-            TxData[counter++] = (byte)0x02;
+            TxData[counter++] = 0x09;
+            TxData[counter++] = 0x02;
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -935,7 +935,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(int)numCOID.Value;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
         }
 
         /// <summary>
@@ -953,8 +953,8 @@ namespace M6Configurator
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
-            TxData[counter++] = (byte)0x09;
-            TxData[counter++] = (byte)0x06;
+            TxData[counter++] = 0x09;
+            TxData[counter++] = 0x06;
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -974,7 +974,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(int)numCOID.Value;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
 
             // After a delete the expert box is cleared and both delete buttons are disabled, so
             // each further delete needs a fresh opt-in.
@@ -999,12 +999,12 @@ namespace M6Configurator
             counter = 0;
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
-            TxData[counter++] = (byte)0x01;
-            TxData[counter++] = (byte)0x07;
+            TxData[counter++] = 0x01;
+            TxData[counter++] = 0x07;
 
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(generalBody.gbTxBuf, 0, (int)generalBody.counter);
+            serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
 
 
             // After this delete the same lock-out applies as after the single delete.

@@ -256,7 +256,7 @@ namespace M6Configurator
             // Discards stale input before each write, so the next bytes read belong to the reply
             // to this request.
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace M6Configurator
 
             gbTxPacket.SendPak(gbTxData, j);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -457,7 +457,7 @@ namespace M6Configurator
             gbTxPacket.SendPak(gbTxData, j);
 
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace M6Configurator
             gbTxPacket.SendPak(gbTxData, j);
 
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace M6Configurator
 
             gbTxPacket.SendPak(gbTxData, j);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -632,7 +632,7 @@ namespace M6Configurator
 
             gbTxPacket.SendPak(gbTxData, j);
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace M6Configurator
             gbTxPacket.SendPak(gbTxData, j);
 
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
 
         }
 
@@ -775,7 +775,7 @@ namespace M6Configurator
             gbTxPacket.SendPak(gbTxData, j);
 
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         /// <summary>
@@ -985,7 +985,7 @@ namespace M6Configurator
             gbTxPacket.SendPak(gbTxData, j);
 
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(gbTxPacket.gbTxBuf, 0, (int)gbTxPacket.counter);
+            serialPort1.Write(gbTxPacket.gbTxBuf, 0, gbTxPacket.counter);
         }
 
         #endregion
