@@ -115,7 +115,6 @@ namespace M6Configurator
 
             int i = 0;
             byte[] buf = new byte[64];
-            byte[] array = new byte[256];
             SlipFrameCodec gbTxPacket = new SlipFrameCodec();
             buf[i++] = (byte)(cbxM6Addr.SelectedIndex + 1);//addr
             buf[i++] = 69;                                 //pc

@@ -136,8 +136,7 @@ namespace M6Configurator
                             Multibyte[14] = gbExe.gbRxBuf[IndexInBlocksASCII++];
                             Multibyte[15] = gbExe.gbRxBuf[IndexInBlocksASCII++];
 
-                            String AuthKeyTemp = ByteArrayToString(Multibyte);
-                            tbxMPLKey.Text = AuthKeyTemp;
+                            tbxMPLKey.Text = ByteArrayToString(Multibyte);
 
                             // Values above the last list item are clamped to that item, so an
                             // unknown code from the unit shows as the last choice instead of
@@ -310,13 +309,11 @@ namespace M6Configurator
                                     tbxATQ.Text = gbExe.gbRxBuf[5].ToString("x2").ToUpper() + gbExe.gbRxBuf[4].ToString("x2").ToUpper();
                                     String CheckStrHexByte = gbExe.gbRxBuf[6].ToString("x2").ToUpper();
 
-                                    String SakTemp = CheckStrHexByte;
-
                                     int SakTempByte = Int32.Parse(CheckStrHexByte, System.Globalization.NumberStyles.HexNumber);
 
                                     // The top bit of the SAK is cleared only for display, so 0x88
                                     // shows as "08". DecodeCardType still receives the raw value
-                                    // in SakTemp.
+                                    // in CheckStrHexByte.
                                     if (SakTempByte >= 128) SakTempByte -= 128;
 
                                     tbxSAK.Text = SakTempByte.ToString("x2").ToUpper();
@@ -344,7 +341,7 @@ namespace M6Configurator
                                     // 8 characters. Math.Min stops a length above 10 from
                                     // overrunning the 20-character string.
                                     tbxUID.Text = StrUIDTemp.Substring(0, Math.Min(gbExe.gbRxBuf[8] * 2, StrUIDTemp.Length));
-                                    tbxUIDCardType.Text = DecodeCardType(tbxATQ.Text, SakTemp);
+                                    tbxUIDCardType.Text = DecodeCardType(tbxATQ.Text, CheckStrHexByte);
 
                                     break;
 
@@ -381,7 +378,6 @@ namespace M6Configurator
                         {
                             byte[] Multibyte = new byte[4];
                             byte[] Multibyte16 = new byte[10];
-                            byte[] Multibyte1616 = new byte[16];
 
                             // Byte 3 is the result code and byte 4 is the sub-command that
                             // produced it. Field contents are read only for a successful result.

@@ -19,8 +19,7 @@ namespace M6Configurator
         private void tbxEC3KeyA_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             e.KeyChar = char.ToUpper(e.KeyChar);
-            char KeyChar = e.KeyChar;
-            if ((!char.IsDigit(KeyChar)))
+            if (!char.IsDigit(e.KeyChar))
             {
                 if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
@@ -37,8 +36,7 @@ namespace M6Configurator
         private void tbxEC3KeyB_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             e.KeyChar = char.ToUpper(e.KeyChar);
-            char KeyChar = e.KeyChar;
-            if ((!char.IsDigit(KeyChar)))
+            if (!char.IsDigit(e.KeyChar))
             {
                 if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
@@ -53,8 +51,7 @@ namespace M6Configurator
         private void tbxEC3CardConfigKey_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             e.KeyChar = char.ToUpper(e.KeyChar);
-            char KeyChar = e.KeyChar;
-            if ((!char.IsDigit(KeyChar)))
+            if (!char.IsDigit(e.KeyChar))
             {
                 if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
@@ -69,8 +66,7 @@ namespace M6Configurator
         private void tbxEC3Lwl3SwitchKey_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             e.KeyChar = char.ToUpper(e.KeyChar);
-            char KeyChar = e.KeyChar;
-            if ((!char.IsDigit(KeyChar)))
+            if (!char.IsDigit(e.KeyChar))
             {
                 if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
@@ -85,8 +81,7 @@ namespace M6Configurator
         private void tbxEC3SL1CardAuthKey_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             e.KeyChar = char.ToUpper(e.KeyChar);
-            char KeyChar = e.KeyChar;
-            if ((!char.IsDigit(KeyChar)))
+            if (!char.IsDigit(e.KeyChar))
             {
                 if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
@@ -104,7 +99,6 @@ namespace M6Configurator
         private void btnEC3CMDWriteKey_Click(System.Object sender, System.EventArgs e)
         {
             int counter;
-            int i;
             byte[] TxData = new byte[256];
             byte[] TempData = new byte[256];
             SlipFrameCodec generalBody = new SlipFrameCodec();
@@ -129,15 +123,13 @@ namespace M6Configurator
 
             // 1 - ключ А
             tbxEC3KeyA.Text = tbxEC3KeyA.Text.ToUpper();
-            i = 0;
             // Spaces are stripped before the length check, so grouped input like "00 11 22 ..." is
             // accepted as long as 32 digits remain.
             string parameter = tbxEC3KeyA.Text.Replace(" ", string.Empty);
-            i = parameter.Length;
 
             // 32 hex digits make exactly 16 bytes. Any other length would shift every later key in
             // the frame.
-            if (i != 32)
+            if (parameter.Length != 32)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -166,11 +158,9 @@ namespace M6Configurator
 
                 // 2 - ключ В
                 tbxEC3KeyB.Text = tbxEC3KeyB.Text.ToUpper();
-                i = 0;
                 parameter = tbxEC3KeyB.Text.Replace(" ", string.Empty);
-                i = parameter.Length;
 
-                if (i != 32)
+                if (parameter.Length != 32)
                 {
                     MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -197,11 +187,9 @@ namespace M6Configurator
 
                     // 3 - Ключ, являющийся мастер-ключом карты ( CMAC key )
                     tbxEC3CardMasterKey.Text = tbxEC3CardMasterKey.Text.ToUpper();
-                    i = 0;
                     parameter = tbxEC3CardMasterKey.Text.Replace(" ", string.Empty);
-                    i = parameter.Length;
 
-                    if (i != 32)
+                    if (parameter.Length != 32)
                     {
                         MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -228,11 +216,9 @@ namespace M6Configurator
 
                         //4 - Ключ (CMAC key ), используемый для шифрации данных конфигурации карты
                         tbxEC3CardConfigKey.Text = tbxEC3CardConfigKey.Text.ToUpper();
-                        i = 0;
                         parameter = tbxEC3CardConfigKey.Text.Replace(" ", string.Empty);
-                        i = parameter.Length;
 
-                        if (i != 32)
+                        if (parameter.Length != 32)
                         {
                             MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -259,11 +245,9 @@ namespace M6Configurator
 
                             //5 - Ключ (CMAC key ), используемый для шифрации данных переключателя ( LWL3 )
                             tbxEC3Lwl3SwitchKey.Text = tbxEC3Lwl3SwitchKey.Text.ToUpper();
-                            i = 0;
                             parameter = tbxEC3Lwl3SwitchKey.Text.Replace(" ", string.Empty);
-                            i = parameter.Length;
 
-                            if (i != 32)
+                            if (parameter.Length != 32)
                             {
                                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -290,11 +274,9 @@ namespace M6Configurator
 
                                 //6 - Ключ (CMAC key ), который карта ЕС-3 может переключить на ключ переключателя ( LWL3 key )
                                 tbxEC3SL1CardAuthKey.Text = tbxEC3SL1CardAuthKey.Text.ToUpper();
-                                i = 0;
                                 parameter = tbxEC3SL1CardAuthKey.Text.Replace(" ", string.Empty);
-                                i = parameter.Length;
 
-                                if (i != 32)
+                                if (parameter.Length != 32)
                                 {
                                     MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -348,7 +330,6 @@ namespace M6Configurator
         private void btnEC3SL3UP_Click(System.Object sender, System.EventArgs e)
         {
             int counter;
-            int i;
             byte[] TxData = new byte[256];
             byte[] TempData = new byte[256];
             SlipFrameCodec generalBody = new SlipFrameCodec();
@@ -370,13 +351,11 @@ namespace M6Configurator
 
             //4-19 Ключ обновления статуса
             tbxEC3Lwl3SwitchKey.Text = tbxEC3Lwl3SwitchKey.Text.ToUpper();
-            i = 0;
             string parameter = tbxEC3Lwl3SwitchKey.Text.Replace(" ", string.Empty);
-            i = parameter.Length;
 
             // The same 32-hex-digit rule applies as for the key write. On a bad length nothing is
             // sent.
-            if (i != 32)
+            if (parameter.Length != 32)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -440,7 +419,6 @@ namespace M6Configurator
         {
             int id = 0;
             int val = 0;
-            bool chbox;
 
             System.Xml.Linq.XDocument xmlfile;
             OpenFileDialog ofd = new OpenFileDialog() { Filter = "XML Files |*.xml" };
@@ -693,11 +671,9 @@ namespace M6Configurator
 
                         // ACtrlAllCard
                         case 38:
-                            chbox = false;
                             // Only the exact text "True", as written by bool.ToString(), checks
                             // the box. Any other text, including "true", leaves it unchecked.
-                            if (node.Value == "True") chbox = true;
-                            chbxAllCardAccess.Checked = chbox;
+                            chbxAllCardAccess.Checked = node.Value == "True";
                             break;
 
                         default:
@@ -735,8 +711,7 @@ namespace M6Configurator
         /// </summary>
         private void btnAddCMDWriteFile_Click(System.Object sender, System.EventArgs e)
         {
-            DateTime saveNow = DateTime.Now;
-            lblFileDataTime.Text = saveNow.ToString();
+            lblFileDataTime.Text = DateTime.Now.ToString();
             lblFileSN.Text = lblM6DevNumber.Text;
             lblFileCPUID.Text = lblCPUID.Text;
             SaveConfig();
@@ -750,7 +725,6 @@ namespace M6Configurator
         {
             int counter;
             byte[] TxData = new byte[64];
-            byte[] i2CMDData = new byte[256];
             SlipFrameCodec generalBody = new SlipFrameCodec();
 
             lblACtrlCMDResult.ForeColor = System.Drawing.Color.Blue;
@@ -773,7 +747,6 @@ namespace M6Configurator
         {
             int counter;
             byte[] TxData = new byte[64];
-            byte[] i2CMDData = new byte[256];
             SlipFrameCodec generalBody = new SlipFrameCodec();
 
             lblACtrlCMDResult.ForeColor = System.Drawing.Color.Blue;
@@ -842,7 +815,6 @@ namespace M6Configurator
         {
             int counter;
             byte[] TxData = new byte[64];
-            byte[] TempData = new byte[256];
             SlipFrameCodec generalBody = new SlipFrameCodec();
 
             lblCOResult.ForeColor = System.Drawing.Color.Blue;
@@ -991,7 +963,6 @@ namespace M6Configurator
         {
             int counter;
             byte[] TxData = new byte[64];
-            byte[] TempData = new byte[256];
             SlipFrameCodec generalBody = new SlipFrameCodec();
 
             lblCOResult.ForeColor = System.Drawing.Color.Blue;

@@ -244,7 +244,6 @@ namespace M6Configurator
         {
             int j = 0;
             Byte[] gbTxData = new Byte[64];
-            Byte[] Data = new Byte[256];
             SlipFrameCodec gbTxPacket = new SlipFrameCodec();
 
             gbTxData[j++] = (Byte)(cbxM6Addr.SelectedIndex + 1);
@@ -572,7 +571,6 @@ namespace M6Configurator
 
             int j = 0;
             Byte[] gbTxData = new Byte[64];
-            Byte[] Data = new Byte[256];
             SlipFrameCodec gbTxPacket = new SlipFrameCodec();
 
             gbTxData[j++] = (Byte)(cbxM6Addr.SelectedIndex + 1);
@@ -622,7 +620,6 @@ namespace M6Configurator
 
             int j = 0;
             Byte[] gbTxData = new Byte[256];
-            Byte[] Data = new Byte[256];
             SlipFrameCodec gbTxPacket = new SlipFrameCodec();
 
             gbTxData[j++] = (Byte)(cbxM6Addr.SelectedIndex + 1);
