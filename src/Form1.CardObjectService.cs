@@ -22,7 +22,7 @@ namespace M6Configurator
             // Length 9 counts the command byte plus the eight data bytes that follow: four
             // password bytes, two version bytes, the UID type and the UID.
             buf[i++] = 9;                                  //длина
-            buf[i++] = 1;                                  //CMD
+            buf[i++] = (byte)enmCOGBCmd.GB_CMD_CO_Get_List_Record; //CMD
 
             //данные
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
@@ -83,7 +83,7 @@ namespace M6Configurator
             buf[i++] = 69;                                 //pc
             buf[i++] = 9;                                  //длина
             // Same layout as the card-mode command, with command code 9.
-            buf[i++] = 9;                                  //CMD
+            buf[i++] = (byte)enmCOGBCmd.GB_CMD_CO_Set_AES_Key_Card_Pass_Dflt; //CMD
 
             //данные
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
@@ -121,7 +121,7 @@ namespace M6Configurator
             // Length 1 covers only the command byte; this command carries no data, so the password
             // and version fields are not read.
             buf[i++] = 1;                                  //длина
-            buf[i++] = 11;                                  //CMD
+            buf[i++] = (byte)enmCOGBCmd.GB_CMD_CO_SL0_TO_SL3; //CMD
 
             gbTxPacket.SendPak(buf, i);				//расчет CRC
 
@@ -143,7 +143,7 @@ namespace M6Configurator
             buf[i++] = 69;                                 //pc
             buf[i++] = 9;                                  //длина
             // Same layout as the card-mode command, with command code 12.
-            buf[i++] = 12;                                  //CMD
+            buf[i++] = (byte)enmCOGBCmd.GB_CMD_CO_SYNC_UP; //CMD
 
             //данные
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
@@ -182,7 +182,7 @@ namespace M6Configurator
             buf[i++] = 9;                                  //длина
             // Same command code as a card-mode change, but the UID byte is forced to 0 instead of
             // the selected ID.
-            buf[i++] = 1;                                  //CMD
+            buf[i++] = (byte)enmCOGBCmd.GB_CMD_CO_Get_List_Record; //CMD
 
             //данные
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)

@@ -389,7 +389,7 @@ namespace M6Configurator
                                     lblCOResult.Text = "УСПЕШНО ВЫПОЛНЕНО";
                                     switch (gbExe.gbRxBuf[4])
                                     {
-                                        case 0x01:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Get_List_Record:
                                             IndexInBlocksASCII = 5;
                                             Multibyte = new byte[4];
 
@@ -470,7 +470,7 @@ namespace M6Configurator
                                             break;
                                         // Sub-command 2 returns only the password. The card is
                                         // then shown as active with no UID.
-                                        case 0x02:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Create:
                                             IndexInBlocksASCII = 5;
                                             Multibyte = new byte[4];
 
@@ -489,7 +489,7 @@ namespace M6Configurator
                                         // Sub-command 3 has the same layout as sub-command 1,
                                         // except that byte 23 is not read, so the status label
                                         // keeps its previous value.
-                                        case 0x03:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_ReadFromCard:
                                             IndexInBlocksASCII = 5;
                                             Multibyte = new byte[4];
 
@@ -541,12 +541,12 @@ namespace M6Configurator
                                             break;
                                         // These sub-commands show only the success label and
                                         // change no fields.
-                                        case 0x04:
-                                        case 0x05:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_WriteOnCard:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Create_MasterCard:
                                             break;
                                         // Sub-commands 6 and 7 reset every card field to its empty
                                         // default, leaving the screen as if no card were set up.
-                                        case 0x06:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Dell_One:
                                             tbxCOPassword.Text = "00000000";
                                             numCOVersionValue.Value = 0;
                                             cbxCOTypeSelct.SelectedIndex = 0;
@@ -555,7 +555,7 @@ namespace M6Configurator
                                             lblCOUIDLen.Text = "0";
                                             tbxCOUID.Text = dfltUID;
                                             break;
-                                        case 0x07:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Dell_All:
                                             tbxCOPassword.Text = "00000000";
                                             numCOVersionValue.Value = 0;
                                             cbxCOTypeSelct.SelectedIndex = 0;
@@ -564,10 +564,10 @@ namespace M6Configurator
                                             lblCOUIDLen.Text = "0";
                                             tbxCOUID.Text = dfltUID;
                                             break;
-                                        case 0x09:
-                                        case 0x0A:
-                                        case 0x0B:
-                                        case 0x0C:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Set_AES_Key_Card_Pass_Dflt:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_Set_AES_Key_Card_Obj_Dflt:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_SL0_TO_SL3:
+                                        case (byte)enmCOGBCmd.GB_CMD_CO_SYNC_UP:
                                             break;
                                     }
 

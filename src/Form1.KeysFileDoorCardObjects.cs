@@ -21,7 +21,7 @@ namespace M6Configurator
             e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsDigit(e.KeyChar))
             {
-                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     // Setting Handled drops the keystroke, so the character never reaches the text
                     // box.
@@ -38,7 +38,7 @@ namespace M6Configurator
             e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsDigit(e.KeyChar))
             {
-                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -53,7 +53,7 @@ namespace M6Configurator
             e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsDigit(e.KeyChar))
             {
-                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -68,7 +68,7 @@ namespace M6Configurator
             e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsDigit(e.KeyChar))
             {
-                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -83,7 +83,7 @@ namespace M6Configurator
             e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsDigit(e.KeyChar))
             {
-                if (e.KeyChar != 8 && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != 'A' && e.KeyChar != 'a' && e.KeyChar != 'B' && e.KeyChar != 'b' && e.KeyChar != 'C' && e.KeyChar != 'c' && e.KeyChar != 'D' && e.KeyChar != 'd' && e.KeyChar != 'E' && e.KeyChar != 'e' && e.KeyChar != 'F' && e.KeyChar != 'f')
                 {
                     e.Handled = true;
                 }
@@ -733,7 +733,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = 0x10;
             TxData[counter++] = 0x01;
-            TxData[counter++] = 0x01;
+            TxData[counter++] = (byte)enmActlGBCmd.GB_CMD_PASS_CNTRL_DOOR_OPEN;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
             serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
@@ -755,7 +755,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = 0x10;
             TxData[counter++] = 0x01;
-            TxData[counter++] = 0x02;
+            TxData[counter++] = (byte)enmActlGBCmd.GB_CMD_PASS_CNTRL_DOOR_LONG_OPEN;
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
             serialPort1.Write(generalBody.gbTxBuf, 0, generalBody.counter);
@@ -779,7 +779,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = 0x09;
-            TxData[counter++] = 0x08;
+            TxData[counter++] = (byte)enmCOGBCmd.GB_CMD_CO_Create_Card_Pass;
             // tbxCOPassword must hold an even count of at least 8 hex digits, which convert to
             // the 4 bytes used below; otherwise nothing is sent.
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
@@ -823,7 +823,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');     //0x45
             TxData[counter++] = 0x01;
-            TxData[counter++] = 0x0A;
+            TxData[counter++] = (byte)enmCOGBCmd.GB_CMD_CO_Set_AES_Key_Card_Obj_Dflt;
 
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();
@@ -846,7 +846,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = 0x09;
-            TxData[counter++] = 0x04;
+            TxData[counter++] = (byte)enmCOGBCmd.GB_CMD_CO_WriteOnCard;
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -887,7 +887,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = 0x09;
-            TxData[counter++] = 0x02;
+            TxData[counter++] = (byte)enmCOGBCmd.GB_CMD_CO_Create;
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -926,7 +926,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = 0x09;
-            TxData[counter++] = 0x06;
+            TxData[counter++] = (byte)enmCOGBCmd.GB_CMD_CO_Dell_One;
             if (tbxCOPassword.Text.Length < 8 || tbxCOPassword.Text.Length % 2 != 0)
             {
                 MessageBox.Show("Кривые данные!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -971,7 +971,7 @@ namespace M6Configurator
             TxData[counter++] = (byte)(1 + cbxM6Addr.SelectedIndex);
             TxData[counter++] = ((byte)'E');         //0x45
             TxData[counter++] = 0x01;
-            TxData[counter++] = 0x07;
+            TxData[counter++] = (byte)enmCOGBCmd.GB_CMD_CO_Dell_All;
 
             generalBody.SendPak(TxData, counter);
             serialPort1.DiscardInBuffer();

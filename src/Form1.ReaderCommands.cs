@@ -311,8 +311,8 @@ namespace M6Configurator
             tbxATQ.Text = "00";
             tbxSAK.Text = "00";
             tbxUID.Text = dfltUID;
-            // Index 9 of iso1443Name is shown as the default card type name.
-            tbxUIDCardType.Text = iso1443Name[9];
+            // The Undefined entry of iso1443Name is shown as the default card type name.
+            tbxUIDCardType.Text = iso1443Name[(int)iso14443CardType.Undefined];
             //keys
             cbxMPLKeyType.SelectedIndex = 0;
             cbxMPLSector.SelectedIndex = 1;

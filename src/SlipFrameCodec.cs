@@ -71,10 +71,10 @@ namespace M6Configurator
         // =============================================================
         public SlipFrameCodec()
         {
-            rxBuf = new byte[255];
-            txBuf = new byte[255];
-            gbRxBuf = new byte[255];
-            gbTxBuf = new byte[255];
+            rxBuf = new byte[RX_BUF_SIZE];
+            txBuf = new byte[TX_BUF_SIZE];
+            gbRxBuf = new byte[GB_RX_BUF_SIZE];
+            gbTxBuf = new byte[GB_TX_BUF_SIZE];
         }
         // =============================================================
         // Формирует пакет для отправки
@@ -110,7 +110,7 @@ namespace M6Configurator
                 switch (u)
                 {
                     //Если рассматриваем первый байт, то это адрес устройства значит к нему добавляем 128_
-                    case 0:
+                    case GB_TX_ADDR:
                         // The address goes on the wire with 128 added, so address 5 is sent as
                         // 0x85; the CRC is computed over the unmodified address, which ResivePak
                         // restores before checking.
@@ -207,7 +207,7 @@ namespace M6Configurator
                         //Проверяем, какой номер закидываемого байта в пакет_
                         switch (t)
                         {
-                            case 0://Если мы записываем адрес, то переводим его обратно к 1 адресу_
+                            case GB_RX_ADDR://Если мы записываем адрес, то переводим его обратно к 1 адресу_
                                 // Addresses on the wire carry the top bit, so 0x80 and below are
                                 // rejected; 0x80 itself would decode to address 0 and is refused
                                 // too.
@@ -227,8 +227,8 @@ namespace M6Configurator
                                     return false;
 
                                 break;
-                            case 1: gbRxBuf[t++] = b; crc8.Evaluate(b); break;
-                            case 2: gbRxBuf[t++] = b; crc8.Evaluate(b); break;
+                            case GB_RX_CMD: gbRxBuf[t++] = b; crc8.Evaluate(b); break;
+                            case GB_RX_N: gbRxBuf[t++] = b; crc8.Evaluate(b); break;
                             default:
                                 //Если получившийся пакет - бред, выходим из цикла_
                                 if (t == (byte)(gbRxBuf[GB_RX_N] + 3))
