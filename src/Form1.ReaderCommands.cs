@@ -131,7 +131,7 @@ namespace M6Configurator
                     // These two delete buttons stay disabled even when the port opens.
                     btnCOCmdDelOne.Enabled = false;
                     btnCOCmdDelALL.Enabled = false;
-                    chbxCOExpert.Enabled = true; ;
+                    chbxCOExpert.Enabled = true;
                     btnCOCmdClearCardPass.Enabled = true;
                     btnCOCmdSL0SL3.Enabled = true;
                     btnCOCmdSyncUP.Enabled = true;
